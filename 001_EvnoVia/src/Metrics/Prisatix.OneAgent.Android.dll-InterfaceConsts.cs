@@ -1,0 +1,4 @@
+namespace EvnoVia.Metrics {
+	public partial class AndroidMetrics {
+	}
+}
