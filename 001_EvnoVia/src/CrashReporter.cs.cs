@@ -131,7 +131,7 @@ namespace EvnoVia {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-				__args [1] = new JniArgumentValue (p1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+				__args [1] = new JniArgumentValue (p1 == null ? IntPtr.Zero : p1.Handle);
 				__args [2] = new JniArgumentValue (p2);
 				// Dispatches virtually when the runtime type is this binding type. For a subclass
 				// it calls the Java code non-virtually, so base.NotifyCrash inside an override
@@ -175,7 +175,7 @@ namespace EvnoVia {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [5];
 				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-				__args [1] = new JniArgumentValue (p1 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+				__args [1] = new JniArgumentValue (p1 == null ? IntPtr.Zero : p1.Handle);
 				__args [2] = new JniArgumentValue (p2);
 				__args [3] = new JniArgumentValue (native_p3);
 				__args [4] = new JniArgumentValue (p4);

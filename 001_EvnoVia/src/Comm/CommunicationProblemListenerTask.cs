@@ -34,7 +34,7 @@ namespace EvnoVia.Comm {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-				__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+				__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : p1.Handle);
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Lcom/prisatix/android/agent/comm/CommunicationProblemListener;Ljava/lang/Throwable;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Lcom/prisatix/android/agent/comm/CommunicationProblemListener;Ljava/lang/Throwable;)V", this, __args);

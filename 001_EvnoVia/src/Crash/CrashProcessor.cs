@@ -82,7 +82,7 @@ namespace EvnoVia.Crash
     		try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [1];
                 // A null throwable reaches the Java constructor as null.
-                __args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((Java.Lang.Object) p0).Handle);
+                __args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : p0.Handle);
                 var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/Throwable;)V", this.GetType (), __args);
                 // The handle is set before the Java constructor runs, so that its virtual calls
                 // into a managed subclass find this peer.

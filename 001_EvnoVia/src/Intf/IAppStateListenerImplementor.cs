@@ -14,7 +14,6 @@ using Android.Widget;
 using Java.Interop;
 using EvnoVia;
 using EvnoVia.Intf;
-using EvnoVia.Lib;
 
 namespace EvnoVia.Intf
 {

@@ -13,7 +13,6 @@ using Java.Interop;
 using EvnoVia;
 using EvnoVia.Data;
 using EvnoVia.Intf;
-using EvnoVia.Lib;
 
 namespace EvnoVia.Intf {
 	[global::Android.Runtime.Register ("com/prisatix/android/agent/intf/DTXActionListener", DoNotGenerateAcw=true)]
