@@ -1,0 +1,7 @@
+namespace com.prisatix.android.agent
+{
+	public interface Segment
+	{
+		Java.Lang.StringBuilder createEventData ();
+	}
+}

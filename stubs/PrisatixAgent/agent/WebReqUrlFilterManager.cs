@@ -1,0 +1,6 @@
+namespace com.prisatix.android.agent
+{
+	public class WebReqUrlFilterManager
+	{
+	}
+}

@@ -1,0 +1,7 @@
+namespace com.prisatix.android.app
+{
+	public class Activity : global::android.app.Activity
+	{
+		public Activity () { }
+	}
+}

@@ -1,0 +1,7 @@
+namespace com.prisatix.android.app
+{
+	public class AliasActivity : global::android.app.AliasActivity
+	{
+		public AliasActivity () { }
+	}
+}

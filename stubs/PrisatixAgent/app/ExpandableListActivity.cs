@@ -1,0 +1,7 @@
+namespace com.prisatix.android.app
+{
+	public class ExpandableListActivity : global::android.app.ExpandableListActivity
+	{
+		public ExpandableListActivity () { }
+	}
+}

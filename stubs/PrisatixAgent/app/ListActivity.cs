@@ -1,0 +1,7 @@
+namespace com.prisatix.android.app
+{
+	public class ListActivity : global::android.app.ListActivity
+	{
+		public ListActivity () { }
+	}
+}
