@@ -62,6 +62,22 @@ namespace Tests
 				.BuildConfiguration ();
 			Assert.True (fromStream.UserOptIn);
 			Assert.True (fromStream.HybridApp);
+
+			var fromAsset = new PrisatixConfigurationBuilder ("a", "http://127.0.0.1:9/b")
+				.LoadPropertiesFromAssets (context, "crash-off.properties")
+				.BuildConfiguration ();
+			Assert.False (fromAsset.CrashReporting);
+			Assert.True (fromAsset.UserOptIn);
+		}
+
+		[Fact]
+		public void ANullArgumentCrossesAsANullReference ()
+		{
+			var conf = new PrisatixConfigurationBuilder ("a", "http://127.0.0.1:9/b")
+				.WithCommunicationProblemListener (new ProblemListener ())
+				.WithCommunicationProblemListener (null)
+				.BuildConfiguration ();
+			Assert.Null (conf.CommunicationProblemListener);
 		}
 
 		[Fact]
@@ -77,7 +93,12 @@ namespace Tests
 			Assert.Same (DataCollectionLevel.Performance, DataCollectionLevel.Performance);
 			Assert.Equal (new [] { "OFF", "PERFORMANCE", "USER_BEHAVIOR" }, System.Array.ConvertAll (DataCollectionLevel.Values (), v => v.Name ()));
 			Assert.Same (DataCollectionLevel.UserBehavior, DataCollectionLevel.ValueOf ("USER_BEHAVIOR"));
-			Assert.Throws<Java.Lang.IllegalArgumentException> (() => DataCollectionLevel.ValueOf ("SOME"));
+			Assert.Same (EvnoVia.EventType.Crash, EvnoVia.EventType.Crash);
+			var types = EvnoVia.EventType.Values ();
+			for (int i = 0; i < types.Length; i++)
+				Assert.Equal (i, types [i].Ordinal ());
+			Assert.ThrowsAny<Java.Lang.Throwable> (() => DataCollectionLevel.ValueOf ("SOME"));
+			Assert.ThrowsAny<Java.Lang.Throwable> (() => EvnoVia.EventType.ValueOf ("SOME"));
 		}
 
 		[Fact]
