@@ -438,7 +438,7 @@ namespace Java.Interop
 						il.Emit (OpCodes.Call, c);
 						il.Emit (OpCodes.Ret);
 					}
-					foreach (var registered in OverriddenRegisteredMethods (managed)) {
+					foreach (var registered in OverriddenRegisteredMethods (managed).Distinct ()) {
 						var reg = registered.GetCustomAttribute<RegisterAttribute> ();
 						var java = Hierarchy (javaClass).SelectMany (t => t.GetMethods (All | BindingFlags.Instance | BindingFlags.DeclaredOnly))
 							.FirstOrDefault (m => m.Name == reg.Name && m.IsVirtual && !m.IsFinal && SignatureOf (m) == reg.Signature);
