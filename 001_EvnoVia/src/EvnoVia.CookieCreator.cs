@@ -74,7 +74,7 @@ namespace EvnoVia {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.prisatix.android.agent']/class[@name='CookieCreator']/method[@name='addDomainForCookies' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 		[Register ("addDomainForCookies", "(Ljava/lang/String;)Z", "")]
-		static unsafe bool AddDomainForCookies (string p0)
+		public static unsafe bool AddDomainForCookies (string p0)
 		{
 			// Java string created for the call and deleted in finally so the local reference does
 			// not outlive it.
