@@ -76,22 +76,35 @@ namespace Android.Database.Sqlite
 			return sb.ToString ();
 		}
 
-		public void ExecSQL (string sql) => Command (sql, null).ExecuteNonQuery ();
+		// As Android's, a database may be used from several threads: one statement (or one
+		// transaction, on the thread that began it) at a time.
+		public void ExecSQL (string sql)
+		{
+			lock (connection)
+				Command (sql, null).ExecuteNonQuery ();
+		}
 
-		public void ExecSQL (string sql, Java.Lang.Object [] bindArgs) =>
-			Command (sql, Array.ConvertAll (bindArgs ?? new Java.Lang.Object [0], a => a is Java.Lang.Long l ? (object) l.LongValue () : a?.ToString ())).ExecuteNonQuery ();
+		public void ExecSQL (string sql, Java.Lang.Object [] bindArgs)
+		{
+			lock (connection)
+				Command (sql, Array.ConvertAll (bindArgs ?? new Java.Lang.Object [0], a => a is Java.Lang.Long l ? (object) l.LongValue () : a?.ToString ())).ExecuteNonQuery ();
+		}
 
 		public ICursor RawQuery (string sql, string [] selectionArgs)
 		{
-			using var reader = Command (sql, selectionArgs ?? new string [0]).ExecuteReader ();
-			return new Cursor (reader);
+			lock (connection) {
+				using var reader = Command (sql, selectionArgs ?? new string [0]).ExecuteReader ();
+				return new Cursor (reader);
+			}
 		}
 
 		public long Insert (string table, string nullColumnHack, ContentValues values)
 		{
 			var sql = "INSERT INTO " + table + " (" + string.Join (",", values.Keys) + ") VALUES (" + string.Join (",", Array.ConvertAll (values.Keys, k => "?")) + ")";
-			Command (sql, values.Values).ExecuteNonQuery ();
-			return (long) Command ("SELECT last_insert_rowid()", null).ExecuteScalar ();
+			lock (connection) {
+				Command (sql, values.Values).ExecuteNonQuery ();
+				return (long) Command ("SELECT last_insert_rowid()", null).ExecuteScalar ();
+			}
 		}
 
 		public int Update (string table, ContentValues values, string whereClause, string [] whereArgs)
@@ -99,16 +112,21 @@ namespace Android.Database.Sqlite
 			var sql = "UPDATE " + table + " SET " + string.Join (",", Array.ConvertAll (values.Keys, k => k + "=?")) + Where (whereClause);
 			var args = new List<object> (values.Values);
 			args.AddRange (whereArgs ?? new string [0]);
-			return Command (sql, args.ToArray ()).ExecuteNonQuery ();
+			lock (connection)
+				return Command (sql, args.ToArray ()).ExecuteNonQuery ();
 		}
 
-		public int Delete (string table, string whereClause, string [] whereArgs) =>
-			Command ("DELETE FROM " + table + Where (whereClause), whereArgs ?? new string [0]).ExecuteNonQuery ();
+		public int Delete (string table, string whereClause, string [] whereArgs)
+		{
+			lock (connection)
+				return Command ("DELETE FROM " + table + Where (whereClause), whereArgs ?? new string [0]).ExecuteNonQuery ();
+		}
 
 		static string Where (string clause) => string.IsNullOrEmpty (clause) ? "" : " WHERE " + clause;
 
 		public void BeginTransaction ()
 		{
+			System.Threading.Monitor.Enter (connection);
 			transaction = connection.BeginTransaction ();
 			transactionSuccessful = false;
 		}
@@ -117,8 +135,12 @@ namespace Android.Database.Sqlite
 
 		public void EndTransaction ()
 		{
-			if (transactionSuccessful) transaction.Commit (); else transaction.Rollback ();
-			transaction = null;
+			try {
+				if (transactionSuccessful) transaction.Commit (); else transaction.Rollback ();
+			} finally {
+				transaction = null;
+				System.Threading.Monitor.Exit (connection);
+			}
 		}
 
 		public void Close () => connection.Close ();
@@ -181,6 +203,7 @@ namespace Android.Database.Sqlite
 		public void Put (string key, long value) => values.Add ((key, value));
 		public void Put (string key, int value) => values.Add ((key, value));
 		public void Put (string key, bool value) => values.Add ((key, value ? 1 : 0));
+		public void PutNull (string key) => values.Add ((key, null));
 		internal string [] Keys => values.ConvertAll (v => v.key).ToArray ();
 		internal object [] Values => values.ConvertAll (v => v.value).ToArray ();
 	}

@@ -1,3 +1,5 @@
+// Stand-in for the agent's Java class com.prisatix.android.agent.db.MonitoringDataEntity: a packet of
+// stored events of one visit, read for sending, with what is needed to delete them once sent.
 namespace com.prisatix.android.agent.db
 {
 	public class MonitoringDataEntity
@@ -7,6 +9,14 @@ namespace com.prisatix.android.agent.db
 		public global::com.prisatix.android.agent.comm.MonitoringDataPacket monitoringData;
 		public long sessionId;
 		public long visitorId;
-		public MonitoringDataEntity (long p0, long p1, long p2, global::com.prisatix.android.agent.comm.MonitoringDataPacket p3, bool p4) { }
+
+		public MonitoringDataEntity (long visitorId, long sessionId, long lastRowId, global::com.prisatix.android.agent.comm.MonitoringDataPacket monitoringData, bool finished)
+		{
+			this.visitorId = visitorId;
+			this.sessionId = sessionId;
+			this.lastRowId = lastRowId;
+			this.monitoringData = monitoringData;
+			this.finished = finished;
+		}
 	}
 }
