@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using Android.Net;
 using Android.Webkit;
 using EvnoVia;
@@ -14,17 +13,13 @@ namespace Tests
 	{
 		sealed class TestApplication : Android.App.Application { }
 
-		// The binding keeps CookieCreator.AddDomainForCookies private: it is reached as the binding declares it.
-		static bool AddDomain (string domain) =>
-			(bool) typeof (CookieCreator).GetMethod ("AddDomainForCookies", BindingFlags.NonPublic | BindingFlags.Static).Invoke (null, new object [] { domain });
-
 		[Fact]
 		public void TheAgentsCookiesAreSetRemovedAndRestoredForItsDomains ()
 		{
 			var context = new TestApplication ();
 			bool fileCookies = CookieManager.AllowFileSchemeCookies ();
 			try {
-				Assert.True (AddDomain ("Shop.Example"));
+				Assert.True (CookieCreator.AddDomainForCookies ("Shop.Example"));
 				Assert.Equal (new [] { "shop.example" }, CookieCreator.Domains.Cast<string> ());
 				var cookie = "dtCookie=" + CookieCreator.DtCookie;
 				Assert.Contains (cookie, CookieManager.Instance.GetCookie ("https://www.shop.example/cart"));
@@ -48,8 +43,8 @@ namespace Tests
 		public void AMalformedDomainIsRefused ()
 		{
 			try {
-				Assert.False (AddDomain ("shop example"));
-				Assert.False (AddDomain ("https://shop.example/"));
+				Assert.False (CookieCreator.AddDomainForCookies ("shop example"));
+				Assert.False (CookieCreator.AddDomainForCookies ("https://shop.example/"));
 				Assert.Empty (CookieCreator.Domains);
 				Assert.Null (CookieManager.Instance.GetCookie ("https://shop.example/"));
 			} finally {
