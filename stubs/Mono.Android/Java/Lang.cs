@@ -262,7 +262,10 @@ namespace Java.Lang
 				try {
 					run?.Invoke ();
 				} catch (System.Exception e) {
-					(UncaughtExceptionHandler ?? DefaultUncaughtExceptionHandler)?.UncaughtException (this, Throwable.FromException (e));
+					// As in Java, an exception that the handler itself throws is ignored.
+					try {
+						(UncaughtExceptionHandler ?? DefaultUncaughtExceptionHandler)?.UncaughtException (this, Throwable.FromException (e));
+					} catch (System.Exception) { }
 				}
 			});
 			thread.Start ();
