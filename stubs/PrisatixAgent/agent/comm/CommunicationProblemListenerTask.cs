@@ -1,8 +1,18 @@
+// Stand-in for the agent's Java class com.prisatix.android.agent.comm.CommunicationProblemListenerTask:
+// a task that tells a communication problem listener of the error it was given.
 namespace com.prisatix.android.agent.comm
 {
 	public class CommunicationProblemListenerTask
 	{
-		public CommunicationProblemListenerTask (global::com.prisatix.android.agent.comm.CommunicationProblemListener p0, Java.Lang.Throwable p1) { }
-		public virtual void run () => throw new System.NotImplementedException ();
+		readonly CommunicationProblemListener listener;
+		readonly Java.Lang.Throwable throwable;
+
+		public CommunicationProblemListenerTask (CommunicationProblemListener listener, Java.Lang.Throwable throwable)
+		{
+			this.listener = listener;
+			this.throwable = throwable;
+		}
+
+		public virtual void run () => listener.onError (throwable);
 	}
 }

@@ -1,3 +1,5 @@
+// Stand-in for the agent's Java class com.prisatix.android.agent.comm.HttpResponse: a server's
+// answer: its code, message, body and headers (name -> values).
 namespace com.prisatix.android.agent.comm
 {
 	public class HttpResponse
@@ -6,7 +8,16 @@ namespace com.prisatix.android.agent.comm
 		public System.Collections.IDictionary headers;
 		public int responseCode;
 		public string responseMessage;
-		public HttpResponse (int p0, string p1, string p2, System.Collections.IDictionary p3) { }
-		public virtual bool isSuccessful () => throw new System.NotImplementedException ();
+
+		public HttpResponse (int responseCode, string responseMessage, string body, System.Collections.IDictionary headers)
+		{
+			this.responseCode = responseCode;
+			this.responseMessage = responseMessage;
+			this.body = body;
+			this.headers = headers;
+		}
+
+		/// <summary>A 2xx code.</summary>
+		public virtual bool isSuccessful () => responseCode >= 200 && responseCode < 300;
 	}
 }
