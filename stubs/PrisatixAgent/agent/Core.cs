@@ -1,13 +1,105 @@
+// Stand-in for the agent's Java class com.prisatix.android.agent.Core: the agent's start, the
+// segments saved for sending, the callout table, the end of a visit and web request descriptions.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Runtime;
+using com.prisatix.android.agent.conf;
+
 namespace com.prisatix.android.agent
 {
 	public class Core
 	{
-		public static global::com.prisatix.android.agent.db.DataAccessObject dao;
+		public const int DEFAULT_PURGE_DATA_TIMEOUT_MS = 540000;
+
+		/// <summary>The stored monitoring data (set by whoever opens the database).</summary>
+		public static db.DataAccessObject dao;
+		internal static readonly CalloutTable calloutTable = new CalloutTable (new Configuration ().waitTime);
+		/// <summary>Tells the agent when the app goes to the background or the foreground (the activities' starts and stops).</summary>
+		internal static readonly AppFgBgStateListener appStateListener = new AppFgBgStateListener ();
+		static readonly List<CustomSegment> savedSegments = new List<CustomSegment> ();
+
 		public Core () { }
-		public static int endVisit (global::com.prisatix.android.agent.DTXActionImpl p0) => throw new System.NotImplementedException ();
-		public static string getFilteredReqDesc (string p0, Java.Net.URL p1) => throw new System.NotImplementedException ();
-		public static bool isFilteringUrls () => throw new System.NotImplementedException ();
-		public static void removeFromCalloutTable (global::com.prisatix.android.agent.CustomSegment p0) => throw new System.NotImplementedException ();
-		public static void saveSegment (global::com.prisatix.android.agent.CustomSegment p0) => throw new System.NotImplementedException ();
+
+		internal static long currentTimeMillis () => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds ();
+
+		/// <summary>A Java object of the agent as the caller's side sees it (its managed peer or a wrapper), to go into a Java collection.</summary>
+		internal static Java.Lang.Object peerOf (object javaObject) =>
+			Java.Lang.Object.GetObject<Java.Lang.Object> (Java.Interop.JavaVM.ToHandle (javaObject), JniHandleOwnership.DoNotTransfer);
+
+		/// <summary>
+		/// Starts the agent: the settings keep the configuration and context, the privacy choice is
+		/// the stored one (or the configuration's opt-in), a session starts.
+		/// </summary>
+		internal static void startup (Context context, Configuration configuration)
+		{
+			var settings = AdkSettings.getInstance ();
+			settings.setContext (context);
+			settings.setConfiguration (configuration);
+			AdkSettings.appIdEncoded = configuration.appIdEncoded;
+			AdkSettings.applIdentifier = context.PackageName;
+			AdkSettings.applName = configuration.applName ?? context.PackageName;
+			settings.setPrivacyConfiguration (settings.loadPrivacyConfFromSharedPref (configuration.userOptIn));
+			Global.DEBUG = configuration.debugLogLevel;
+			DTXAutoAction.setAutoInstrProperties (configuration);
+			calloutTable.changeSendEventTimeout (configuration.waitTime);
+			data.Session.startNewSession ();
+			Android.Util.Log.Info (Global.LOG_PREFIX + "Prisatix", "agent started, application id " + Uri.UnescapeDataString (configuration.appIdEncoded));
+		}
+
+		/// <summary>Keeps a finished segment for sending, when the privacy choice collects it and its session is captured.</summary>
+		public static void saveSegment (CustomSegment segment)
+		{
+			var privacy = AdkSettings.getInstance ().getPrivacyConfiguration ();
+			if (privacy != null && !privacy.shouldCollectEvent (segment.getEventType ()))
+				return;
+			if (segment.session != null && !segment.session.isSessionEnabled ())
+				return;
+			lock (savedSegments)
+				savedSegments.Add (segment);
+			calloutTable.addOtherEvent ();
+		}
+
+		/// <summary>The saved segments, oldest first; Core no longer keeps them (for whoever sends them).</summary>
+		public static List<CustomSegment> removeSavedSegments ()
+		{
+			lock (savedSegments) {
+				var all = new List<CustomSegment> (savedSegments);
+				savedSegments.Clear ();
+				return all;
+			}
+		}
+
+		public static void removeFromCalloutTable (CustomSegment segment) => calloutTable.removeActionSendEvent (segment);
+
+		/// <summary>Ends the visit with the action: a visit end event on it, it and every open action left, a new session.</summary>
+		public static int endVisit (DTXActionImpl action)
+		{
+			if (action.isFinalized ())
+				return DTXActionImpl.ERROR_ACTION_ENDED;
+			action.addEvent (action.getName () ?? EventType.VISIT_END.name (), EventType.VISIT_END, null);
+			int result = action.leaveAction ();
+			ActionThreadLocal.closeAll ();
+			DTXAutoAction.closeAll ();
+			data.Session.startNewSession ();
+			return result;
+		}
+
+		/// <summary>Below the user behavior level, web request URLs are filtered: they lose their query and fragment.</summary>
+		public static bool isFilteringUrls ()
+		{
+			var privacy = AdkSettings.getInstance ().getPrivacyConfiguration ();
+			return privacy != null && privacy.getDataCollectionLevel () != DataCollectionLevel.USER_BEHAVIOR;
+		}
+
+		/// <summary>The request description with the URL in it filtered, when URLs are filtered.</summary>
+		public static string getFilteredReqDesc (string description, Java.Net.URL url)
+		{
+			if (description == null || url == null || !isFilteringUrls ())
+				return description;
+			var full = url.ToString ();
+			var uri = new Uri (full);
+			return description.Replace (full, uri.GetLeftPart (UriPartial.Path));
+		}
 	}
 }

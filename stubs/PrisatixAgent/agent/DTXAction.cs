@@ -1,3 +1,5 @@
+// Stand-in for the agent's Java interface com.prisatix.android.agent.DTXAction: what an app does
+// with a user action (report events, values and errors, tag web requests, leave it).
 namespace com.prisatix.android.agent
 {
 	public interface DTXAction
@@ -6,12 +8,12 @@ namespace com.prisatix.android.agent
 		string getRequestTagHeader ();
 		int endVisit ();
 		int leaveAction ();
-		int reportError (string p0, int p1);
-		int reportError (string p0, Java.Lang.Throwable p1);
-		int reportEvent (string p0);
-		int reportValue (string p0, double p1);
-		int reportValue (string p0, int p1);
-		int reportValue (string p0, string p1);
-		int tagRequest (Java.Net.HttpURLConnection p0);
+		int reportError (string errorName, int errorCode);
+		int reportError (string errorName, Java.Lang.Throwable throwable);
+		int reportEvent (string eventName);
+		int reportValue (string valueName, double value);
+		int reportValue (string valueName, int value);
+		int reportValue (string valueName, string value);
+		int tagRequest (Java.Net.HttpURLConnection connection);
 	}
 }

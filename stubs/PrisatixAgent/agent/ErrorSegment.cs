@@ -1,7 +1,9 @@
+// Stand-in for the agent's Java class com.prisatix.android.agent.ErrorSegment: a segment that
+// reports an error (an error code, an exception or a crash).
 namespace com.prisatix.android.agent
 {
-	public class ErrorSegment : global::com.prisatix.android.agent.CustomSegment
+	public class ErrorSegment : CustomSegment
 	{
-		protected ErrorSegment (string name, EventType eventType, long parentTagId) : base (name, 0, eventType, parentTagId) { }
+		public ErrorSegment (string name, EventType eventType, long parentTagId) : base (name, eventType.getProtocolId (), eventType, parentTagId) { }
 	}
 }

@@ -1,14 +1,32 @@
+// Stand-in for the agent's Java class com.prisatix.android.agent.conf.PrivacyConfiguration: the
+// user's privacy choice (data collection level, crash reporting) and what it lets the agent collect.
 namespace com.prisatix.android.agent.conf
 {
 	public class PrivacyConfiguration
 	{
-		public PrivacyConfiguration (bool p0) { }
-		public virtual global::com.prisatix.android.agent.conf.DataCollectionLevel getDataCollectionLevel () => throw new System.NotImplementedException ();
-		public virtual bool isCrashReportingConfirmed () => throw new System.NotImplementedException ();
-		public virtual bool isUserOptIn () => throw new System.NotImplementedException ();
-		public virtual void setCrashReportingConfirmed (bool p0) => throw new System.NotImplementedException ();
-		public virtual void setDataCollectionLevel (global::com.prisatix.android.agent.conf.DataCollectionLevel p0) => throw new System.NotImplementedException ();
-		public virtual bool shouldCollectEvent (global::com.prisatix.android.agent.EventType p0) => throw new System.NotImplementedException ();
-		public virtual bool shouldCollectLocation () => throw new System.NotImplementedException ();
+		readonly bool userOptIn;
+		DataCollectionLevel dataCollectionLevel;
+		bool crashReportingConfirmed;
+
+		/// <summary>With opt-in, nothing is collected until the user agrees; without it, everything is.</summary>
+		public PrivacyConfiguration (bool userOptIn)
+		{
+			this.userOptIn = userOptIn;
+			dataCollectionLevel = userOptIn ? DataCollectionLevel.OFF : DataCollectionLevel.USER_BEHAVIOR;
+			crashReportingConfirmed = !userOptIn;
+		}
+
+		public virtual DataCollectionLevel getDataCollectionLevel () => dataCollectionLevel;
+		public virtual bool isCrashReportingConfirmed () => crashReportingConfirmed;
+		public virtual bool isUserOptIn () => userOptIn;
+		public virtual void setCrashReportingConfirmed (bool confirmed) => crashReportingConfirmed = confirmed;
+		public virtual void setDataCollectionLevel (DataCollectionLevel level) => dataCollectionLevel = level;
+
+		/// <summary>An event is collected when the configured level reaches the level its type needs (OFF &lt; PERFORMANCE &lt; USER_BEHAVIOR).</summary>
+		public virtual bool shouldCollectEvent (EventType eventType) =>
+			dataCollectionLevel != DataCollectionLevel.OFF && dataCollectionLevel.ordinal () >= eventType.getDataCollectionLevel ().ordinal ();
+
+		/// <summary>A location tells where the user is: only at the user behavior level.</summary>
+		public virtual bool shouldCollectLocation () => dataCollectionLevel == DataCollectionLevel.USER_BEHAVIOR;
 	}
 }

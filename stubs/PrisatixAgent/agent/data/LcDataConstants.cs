@@ -1,3 +1,5 @@
+// Stand-in for the agent's Java classes com.prisatix.android.agent.data.LcDataConstants and its
+// enum LcState: the lifecycle states of an app's activities and application.
 namespace com.prisatix.android.agent.data
 {
 	public class LcDataConstants

@@ -1,7 +1,9 @@
+// Stand-in for the agent's Java interface com.prisatix.android.agent.intf.DTXActionListener: told
+// when an action is left.
 namespace com.prisatix.android.agent.intf
 {
 	public interface DTXActionListener
 	{
-		void onLeaveAction (global::com.prisatix.android.agent.DTXActionImpl p0);
+		void onLeaveAction (DTXActionImpl action);
 	}
 }
