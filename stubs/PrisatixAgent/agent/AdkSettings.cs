@@ -38,7 +38,16 @@ namespace com.prisatix.android.agent
 		public static AdkSettings getInstance () => instance;
 
 		public virtual Configuration getConfiguration () => configuration;
-		public virtual void setConfiguration (Configuration configuration) => this.configuration = configuration;
+		/// <summary>Keeps the configuration; its application id and name become the agent's.</summary>
+		public virtual void setConfiguration (Configuration configuration)
+		{
+			this.configuration = configuration;
+			if (configuration == null)
+				return;
+			appIdEncoded = configuration.appIdEncoded;
+			applName = configuration.applName ?? applName;
+		}
+
 		public virtual Context getContext () => context;
 		public virtual void setContext (Context context) => this.context = context;
 		public virtual PrivacyConfiguration getPrivacyConfiguration () => privacyConfiguration;

@@ -35,10 +35,9 @@ namespace com.prisatix.android.agent
 		{
 			var settings = AdkSettings.getInstance ();
 			settings.setContext (context);
-			settings.setConfiguration (configuration);
-			AdkSettings.appIdEncoded = configuration.appIdEncoded;
 			AdkSettings.applIdentifier = context.PackageName;
-			AdkSettings.applName = configuration.applName ?? context.PackageName;
+			AdkSettings.applName = context.PackageName;
+			settings.setConfiguration (configuration);
 			settings.setPrivacyConfiguration (settings.loadPrivacyConfFromSharedPref (configuration.userOptIn));
 			Global.DEBUG = configuration.debugLogLevel;
 			DTXAutoAction.setAutoInstrProperties (configuration);

@@ -22,9 +22,9 @@ namespace com.prisatix.android.agent.conf
 		public virtual void setCrashReportingConfirmed (bool confirmed) => crashReportingConfirmed = confirmed;
 		public virtual void setDataCollectionLevel (DataCollectionLevel level) => dataCollectionLevel = level;
 
-		/// <summary>An event is collected when the configured level reaches the level its type needs (OFF &lt; PERFORMANCE &lt; USER_BEHAVIOR).</summary>
+		/// <summary>An event is collected when the configured level reaches the level its type needs (OFF &lt; PERFORMANCE &lt; USER_BEHAVIOR; no type needs only OFF).</summary>
 		public virtual bool shouldCollectEvent (EventType eventType) =>
-			dataCollectionLevel != DataCollectionLevel.OFF && dataCollectionLevel.ordinal () >= eventType.getDataCollectionLevel ().ordinal ();
+			dataCollectionLevel.ordinal () >= eventType.getDataCollectionLevel ().ordinal ();
 
 		/// <summary>A location tells where the user is: only at the user behavior level.</summary>
 		public virtual bool shouldCollectLocation () => dataCollectionLevel == DataCollectionLevel.USER_BEHAVIOR;
