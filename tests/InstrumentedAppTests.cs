@@ -1,0 +1,66 @@
+using System;
+using Android.App;
+using EvnoVia;
+using Xunit;
+
+namespace Tests
+{
+	[Collection ("agent")]
+	public class InstrumentedAppTests
+	{
+		sealed class ShopApplication : EvnoVia.App.Application { }
+		sealed class ShopActivity : EvnoVia.App.Activity { }
+		sealed class ShopListActivity : EvnoVia.App.ListActivity { }
+		sealed class ShopExpandableListActivity : EvnoVia.App.ExpandableListActivity { }
+		sealed class ShopLauncherActivity : EvnoVia.App.LauncherActivity { }
+		sealed class ShopAliasActivity : EvnoVia.App.AliasActivity { }
+
+		[Fact]
+		public void TheApplicationInstanceIsTheAppsOwn ()
+		{
+			var app = new ShopApplication ();
+			try {
+				new Instrumentation ().CallApplicationOnCreate (app);
+				Assert.Same (app, EvnoVia.App.Application.AppInstance);
+			} finally {
+				// an asset in the output would have started the agent
+				AdkSettings.Instance.PrivacyConfiguration = null;
+				AdkSettings.Instance.Configuration = null;
+				AdkSettings.Instance.Context = null;
+			}
+		}
+
+		[Theory]
+		[InlineData (typeof (ShopActivity))]
+		[InlineData (typeof (ShopListActivity))]
+		[InlineData (typeof (ShopExpandableListActivity))]
+		[InlineData (typeof (ShopLauncherActivity))]
+		[InlineData (typeof (ShopAliasActivity))]
+		public void AnActivitysStartIsItsAutoActionAndItsStopSendsTheAppToTheBackground (Type type)
+		{
+			var activity = (Android.App.Activity) Activator.CreateInstance (type);
+			var host = new Instrumentation ();
+			host.CallActivityOnCreate (activity, null);
+			host.CallActivityOnStart (activity);
+			var action = DTXAutoAction.AutoAction;
+			Assert.Equal (type.Name, action.Name);
+			Assert.True (AdkSettings.Instance.IsAppInForeground);
+
+			host.CallActivityOnStop (activity);
+			Assert.False (AdkSettings.Instance.IsAppInForeground);
+			Assert.True (action.IsFinalized);
+		}
+
+		[Fact]
+		public void TheListenerMovesTheAgentBetweenForegroundAndBackground ()
+		{
+			var listener = new AppFgBgStateListener ();
+			var action = DTXAutoAction.CreateAutoAction ("Home");
+			listener.OnAppGoesBg ();
+			Assert.False (AdkSettings.Instance.IsAppInForeground);
+			Assert.True (action.IsFinalized);
+			listener.OnAppGoesFg ();
+			Assert.True (AdkSettings.Instance.IsAppInForeground);
+		}
+	}
+}
