@@ -27,7 +27,7 @@ namespace com.prisatix.android.agent
 
 		/// <summary>An event that starts now, with the next sequence number, in the current session.</summary>
 		public CustomSegment (string name, int type, EventType eventType, long parentTagId)
-			: this (name, type, eventType, parentTagId, nextSeqNum (), Core.currentTimeMillis (), 0) { }
+			: this (name, type, eventType, parentTagId, nextSeqNum (), startTimeInSession (), 0) { }
 
 		/// <summary>An event with its sequence number and its start and end time given (an end time of 0: not ended).</summary>
 		public CustomSegment (string name, int type, EventType eventType, long parentTagId, int lcSeqNum, long startTime, long endTime)
@@ -43,6 +43,13 @@ namespace com.prisatix.android.agent
 		}
 
 		internal static int nextSeqNum () => Interlocked.Increment (ref lastSeqNum);
+
+		/// <summary>Now, once there is a session (the first one starts before the event).</summary>
+		static long startTimeInSession ()
+		{
+			data.Session.currentSession ();
+			return Core.currentTimeMillis ();
+		}
 
 		/// <summary>The event as "key=value" pairs joined by '&amp;', from its own fields.</summary>
 		public virtual Java.Lang.StringBuilder createEventData ()
