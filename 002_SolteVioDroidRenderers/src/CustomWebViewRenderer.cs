@@ -5,7 +5,6 @@ using SolteVio.Droid.Renderers;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Acr.UserDialogs;
-using Xamarin.CommunityToolkit.ObjectModel;
 
 [assembly: ExportRenderer(typeof(CustomWebView), typeof(CustomWebViewRenderer))]
 namespace SolteVio.Droid.Renderers
@@ -39,8 +38,8 @@ namespace SolteVio.Droid.Renderers
 
             if (e.OldElement != null)
             {
-                Control.RemoveJavascriptInterface("jsBridge");
-                ((CustomWebView)Element).Cleanup();
+                Control.RemoveJavascriptInterface("androidNative");
+                ((CustomWebView)e.OldElement).Cleanup();
             }
             if (e.NewElement != null)
             {

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Android.Runtime;
 
 namespace Android.Webkit
@@ -68,5 +69,107 @@ namespace Android.Webkit
 	public partial class WebView : Views.View
 	{
 		public WebView (Content.Context context) : base (context) { }
+
+		static bool contentsDebugging;
+		readonly Dictionary<string, Java.Lang.Object> interfaces = new Dictionary<string, Java.Lang.Object> ();
+		WebViewClient client;
+
+		public static void SetWebContentsDebuggingEnabled (bool enabled) => contentsDebugging = enabled;
+
+		public virtual WebSettings Settings { get; } = new WebSettings ();
+		/// <summary>The URL of the page shown.</summary>
+		public virtual string Url { get; private set; }
+		public virtual WebChromeClient WebChromeClient { get; private set; }
+
+		public virtual void SetWebViewClient (WebViewClient client) => this.client = client;
+		public virtual void SetWebChromeClient (WebChromeClient client) => WebChromeClient = client;
+
+		public virtual void AddJavascriptInterface (Java.Lang.Object obj, string name)
+		{
+			lock (interfaces)
+				interfaces [name] = obj;
+		}
+
+		public virtual void RemoveJavascriptInterface (string name)
+		{
+			lock (interfaces)
+				interfaces.Remove (name);
+		}
+
+		/// <summary>Shows the page: the client hears that it started, then that it finished.</summary>
+		public virtual void LoadUrl (string url)
+		{
+			Url = url;
+			client?.OnPageStarted (this, url, null);
+			client?.OnPageFinished (this, url);
+		}
+
+		/// <summary>Runs a script in the page; no script engine here, so it does nothing.</summary>
+		public virtual void EvaluateJavascript (string script, IValueCallback resultCallback) { }
+
+		/// <summary>The page navigates (a link or a redirect): the client may take the navigation over.</summary>
+		public void NavigateFromPage (string url)
+		{
+			if (client == null || !client.ShouldOverrideUrlLoading (this, new WebResourceRequest (url)))
+				LoadUrl (url);
+		}
+
+		/// <summary>
+		/// A page script calls name.method (args): runs the method that the object added under that
+		/// name exports as a JavaScript interface. False when there is none (the script fails in the page).
+		/// </summary>
+		public bool CallJavascriptInterface (string name, string method, params object [] args)
+		{
+			Java.Lang.Object obj;
+			lock (interfaces)
+				if (!Settings.JavaScriptEnabled || !interfaces.TryGetValue (name, out obj))
+					return false;
+			var exported = obj.GetType ().GetMethods ().FirstOrDefault (m =>
+				m.GetCustomAttribute<JavascriptInterfaceAttribute> () != null &&
+				(m.GetCustomAttribute<Java.Interop.ExportAttribute> ()?.Name ?? m.Name) == method);
+			if (exported == null)
+				return false;
+			exported.Invoke (obj, args);
+			return true;
+		}
 	}
+
+	[Register ("android/webkit/WebSettings", DoNotGenerateAcw = true)]
+	public class WebSettings : Java.Lang.Object
+	{
+		public virtual bool JavaScriptEnabled { get; set; }
+		public virtual bool DomStorageEnabled { get; set; }
+	}
+
+	[Register ("android/webkit/WebViewClient", DoNotGenerateAcw = true)]
+	public class WebViewClient : Java.Lang.Object
+	{
+		public virtual void OnPageStarted (WebView view, string url, Graphics.Bitmap favicon) { }
+		public virtual void OnPageFinished (WebView view, string url) { }
+		/// <summary>True when the app takes the navigation over; false lets the web view load it.</summary>
+		public virtual bool ShouldOverrideUrlLoading (WebView view, IWebResourceRequest request) => false;
+	}
+
+	[Register ("android/webkit/WebChromeClient", DoNotGenerateAcw = true)]
+	public class WebChromeClient : Java.Lang.Object { }
+
+	public interface IWebResourceRequest
+	{
+		Net.Uri Url { get; }
+	}
+
+	sealed class WebResourceRequest : IWebResourceRequest
+	{
+		public WebResourceRequest (string url) { Url = Net.Uri.Parse (url); }
+		public Net.Uri Url { get; }
+	}
+
+	public interface IValueCallback
+	{
+		void OnReceiveValue (Java.Lang.Object value);
+	}
+
+	/// <summary>Marks a method that a page's script may call through a JavaScript interface.</summary>
+	[AttributeUsage (AttributeTargets.Method)]
+	public sealed class JavascriptInterfaceAttribute : Attribute { }
 }
