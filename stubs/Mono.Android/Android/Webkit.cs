@@ -70,11 +70,11 @@ namespace Android.Webkit
 	{
 		public WebView (Content.Context context) : base (context) { }
 
-		static bool contentsDebugging;
 		readonly Dictionary<string, Java.Lang.Object> interfaces = new Dictionary<string, Java.Lang.Object> ();
 		WebViewClient client;
 
-		public static void SetWebContentsDebuggingEnabled (bool enabled) => contentsDebugging = enabled;
+		/// <summary>No remote debugger can attach here, so there is nothing to turn on.</summary>
+		public static void SetWebContentsDebuggingEnabled (bool enabled) { }
 
 		public virtual WebSettings Settings { get; } = new WebSettings ();
 		/// <summary>The URL of the page shown.</summary>
