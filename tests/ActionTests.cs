@@ -32,9 +32,9 @@ namespace Tests
 
 			var connection = Connection ();
 			Assert.Equal (0, action.TagRequest (connection));
-			Assert.Equal (action.RequestTag, connection.GetRequestProperty ("x-prisatix"));
+			Assert.Equal (action.RequestTag, connection.GetRequestProperty ("x-request-tag"));
 			Assert.Equal (action.RequestTag, action.TagRequest ());
-			Assert.Equal ("x-prisatix: " + action.RequestTag, action.RequestTagHeader);
+			Assert.Equal ("x-request-tag: " + action.RequestTag, action.RequestTagHeader);
 			Assert.NotEqual (action.RequestTag, DTXAutoAction.CreateAutoAction ("Pay").RequestTag);
 
 			Assert.True (action.IsFinalized);
@@ -121,7 +121,7 @@ namespace Tests
 		[Fact]
 		public void AnAutoActionLeavesItselfWhenItsTimerRunsOutAndNotOnceCancelled ()
 		{
-			var conf = new PrisatixConfigurationBuilder ("shop", "http://127.0.0.1:9/mbeacon").BuildConfiguration ();
+			var conf = new PrisatixConfigurationBuilder ("shop", "http://127.0.0.1:9/beacon").BuildConfiguration ();
 			conf.GraceTime = 1;
 			DTXAutoAction.SetAutoInstrProperties (conf);
 			try {
@@ -138,7 +138,7 @@ namespace Tests
 				Thread.Sleep (60);
 				Assert.False (cancelled.IsFinalized);
 			} finally {
-				DTXAutoAction.SetAutoInstrProperties (new PrisatixConfigurationBuilder ("shop", "http://127.0.0.1:9/mbeacon").BuildConfiguration ());
+				DTXAutoAction.SetAutoInstrProperties (new PrisatixConfigurationBuilder ("shop", "http://127.0.0.1:9/beacon").BuildConfiguration ());
 				DTXAutoAction.CloseAll ();
 			}
 		}

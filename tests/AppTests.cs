@@ -50,6 +50,7 @@ namespace Tests
 			} finally {
 				Console.SetOut (stdout);
 			}
+			Assert.Contains ("agent started, application id soltevio-android", log.ToString ());
 			Assert.Contains ("I/SolteVio: profile: {\"name\":\"Ada\"}", log.ToString ());
 		}
 

@@ -82,12 +82,12 @@ namespace Tests
 			Assert.Equal (new [] { "yes" }, (IEnumerable) response.Headers ["X-Answer"]);
 
 			var listener = new ProblemListener ();
-			var executor = Executor (server.Url + "mbeacon", listener);
+			var executor = Executor (server.Url + "beacon", listener);
 			var packet = new MonitoringDataPacket ("basic", new List<string> { "event one", "event two" });
 			Assert.NotNull (executor.SendData (packet.GeneratePayload ()));
 			Assert.Equal (1234, executor.MaxSendLength ());
 			Assert.NotNull (executor.SendTimeSync (null));
-			Assert.Equal (new [] { "POST /direct hello", "POST /mbeacon?app=shop basic\nevent one\nevent two", "GET /mbeacon?app=shop&timesync=1 " }, server.Requests);
+			Assert.Equal (new [] { "POST /direct hello", "POST /beacon?applicationId=shop basic\nevent one\nevent two", "GET /beacon?applicationId=shop&timesync=1 " }, server.Requests);
 			Assert.Empty (listener.Failures);
 		}
 
@@ -106,7 +106,7 @@ namespace Tests
 			using var server = new Server (500, Encoding.UTF8.GetBytes ("busy"));
 			var listener = new ProblemListener ();
 
-			Assert.Null (Executor (server.Url + "mbeacon", listener).SendBeacon (false));
+			Assert.Null (Executor (server.Url + "beacon", listener).SendBeacon (false));
 			Assert.Equal ((500, "Internal Server Error", "busy"), Assert.Single (listener.Failures));
 			Assert.False (new CommHandler ().ExecuteRequest (server.Url, null, null, 0).IsSuccessful);
 		}
@@ -115,7 +115,7 @@ namespace Tests
 		public void AServerThatCannotBeReachedIsAnErrorForTheConfigurationsListener ()
 		{
 			var listener = new ProblemListener ();
-			Assert.Null (Executor ("http://127.0.0.1:" + FreePort () + "/mbeacon", listener).SendBeacon (true));
+			Assert.Null (Executor ("http://127.0.0.1:" + FreePort () + "/beacon", listener).SendBeacon (true));
 			Assert.IsType<Java.IO.IOException> (Assert.Single (listener.Errors));
 		}
 

@@ -22,7 +22,7 @@ namespace Tests
 		{
 			var listener = new ProblemListener ();
 			var store = Java.Security.KeyStore.GetInstance ("PKCS12");
-			var conf = new PrisatixConfigurationBuilder ("my app", "http://127.0.0.1:9/mbeacon")
+			var conf = new PrisatixConfigurationBuilder ("my app", "http://127.0.0.1:9/beacon")
 				.WithCrashReporting (false)
 				.WithUserOptIn (true)
 				.WithDebugLogging (true)
@@ -34,7 +34,7 @@ namespace Tests
 				.BuildConfiguration ();
 
 			Assert.Equal ("my%20app", conf.AppIdEncoded);
-			Assert.Equal ("http://127.0.0.1:9/mbeacon", conf.BeaconUrl);
+			Assert.Equal ("http://127.0.0.1:9/beacon", conf.BeaconUrl);
 			Assert.False (conf.CrashReporting);
 			Assert.True (conf.UserOptIn);
 			Assert.True (conf.DebugLogLevel);
@@ -43,8 +43,8 @@ namespace Tests
 			Assert.Equal (new [] { "shop.example" }, conf.MonitoredDomains);
 			Assert.Same (listener, conf.CommunicationProblemListener);
 			Assert.Same (store, conf.KeyStore);
-			Assert.Equal ("http://127.0.0.1:9/mbeacon?app=my%20app", conf.ServerUrl);
-			Assert.Equal ("http://127.0.0.1:9/mbeacon?app=my%20app&srvid=7", conf.GetServerUrl ("7"));
+			Assert.Equal ("http://127.0.0.1:9/beacon?applicationId=my%20app", conf.ServerUrl);
+			Assert.Equal ("http://127.0.0.1:9/beacon?applicationId=my%20app&serverId=7", conf.GetServerUrl ("7"));
 		}
 
 		[Fact]

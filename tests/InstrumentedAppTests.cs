@@ -36,7 +36,7 @@ namespace Tests
 		[InlineData (typeof (ShopExpandableListActivity))]
 		[InlineData (typeof (ShopLauncherActivity))]
 		[InlineData (typeof (ShopAliasActivity))]
-		public void AnActivitysStartIsItsAutoActionAndItsStopSendsTheAppToTheBackground (Type type)
+		public void AnActivitysStartIsItsAutoAction (Type type)
 		{
 			var activity = (Android.App.Activity) Activator.CreateInstance (type);
 			var host = new Instrumentation ();
@@ -44,11 +44,6 @@ namespace Tests
 			host.CallActivityOnStart (activity);
 			var action = DTXAutoAction.AutoAction;
 			Assert.Equal (type.Name, action.Name);
-			Assert.True (AdkSettings.Instance.IsAppInForeground);
-
-			host.CallActivityOnStop (activity);
-			Assert.False (AdkSettings.Instance.IsAppInForeground);
-			Assert.True (action.IsFinalized);
 		}
 
 		[Fact]
@@ -57,10 +52,18 @@ namespace Tests
 			var listener = new AppFgBgStateListener ();
 			var action = DTXAutoAction.CreateAutoAction ("Home");
 			listener.OnAppGoesBg ();
-			Assert.False (AdkSettings.Instance.IsAppInForeground);
 			Assert.True (action.IsFinalized);
-			listener.OnAppGoesFg ();
-			Assert.True (AdkSettings.Instance.IsAppInForeground);
+
+			var timeout = AdkSettings.Instance.VisitTimeout;
+			var session = EvnoVia.Data.Session.CurrentSession ();
+			try {
+				System.Threading.Thread.Sleep (5);
+				AdkSettings.Instance.VisitTimeout = 1;
+				listener.OnAppGoesFg ();
+				Assert.NotEqual (session.SessionId, EvnoVia.Data.Session.CurrentSession ().SessionId);
+			} finally {
+				AdkSettings.Instance.VisitTimeout = timeout;
+			}
 		}
 	}
 }

@@ -43,7 +43,7 @@ namespace Tests
 		{
 			var settings = AdkSettings.Instance;
 			var context = new TestApplication ();
-			var conf = new PrisatixConfigurationBuilder ("shop", "http://127.0.0.1:9/mbeacon").BuildConfiguration ();
+			var conf = new PrisatixConfigurationBuilder ("shop", "http://127.0.0.1:9/beacon").BuildConfiguration ();
 			settings.Context = context;
 			settings.Configuration = conf;
 			settings.PrivacyConfiguration = new PrivacyConfiguration (false) { DataCollectionLevel = DataCollectionLevel.Performance };

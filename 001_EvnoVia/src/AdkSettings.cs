@@ -306,17 +306,6 @@ namespace EvnoVia
             }
         }
 
-        /// <summary>
-        /// Whether the app is in the foreground, as the agent's AppFgBgStateListener last heard.
-        /// </summary>
-        public unsafe bool IsAppInForeground {
-            [Register ("isAppInForeground", "()Z", "")]
-            get {
-                const string __id = "isAppInForeground.()Z";
-                return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-            }
-        }
-
         [Register ("loadPrefValue", "(Ljava/lang/String;Ljava/lang/String;)Ljava/lang/String;", "")]
         public unsafe string LoadPrefValue (string p0, string p1)
         {

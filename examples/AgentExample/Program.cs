@@ -22,7 +22,7 @@ namespace AgentExample
 		static void Main ()
 		{
 			var app = new ExampleApplication ();
-			var configuration = new PrisatixConfigurationBuilder ("agent-example", "http://127.0.0.1:9/mbeacon")
+			var configuration = new PrisatixConfigurationBuilder ("agent-example", "http://127.0.0.1:9/beacon")
 				.WithUserOptIn (true)
 				.BuildConfiguration ();
 			var settings = AdkSettings.Instance;
@@ -48,7 +48,7 @@ namespace AgentExample
 			foreach (var child in action.ChildEvents)
 				Console.WriteLine ("  child event: " + child.CreateEventData ());
 			Console.WriteLine ("request tag:   " + action.RequestTagHeader);
-			Console.WriteLine ("on connection: " + connection.GetRequestProperty ("x-prisatix"));
+			Console.WriteLine ("on connection: " + connection.GetRequestProperty ("x-request-tag"));
 			Console.WriteLine ("late report:   " + action.ReportEvent ("too late") + " (refused: the action is finished)");
 		}
 	}

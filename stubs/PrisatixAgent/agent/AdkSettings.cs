@@ -55,7 +55,6 @@ namespace com.prisatix.android.agent
 		public virtual void setNewVisitorSent (bool sent) => newVisitorSent.Set (sent);
 
 		/// <summary>Whether the app is in the foreground, as the AppFgBgStateListener last heard.</summary>
-		public virtual bool isAppInForeground () => appInForeground;
 		internal void setAppInForeground (bool foreground) => appInForeground = foreground;
 
 		ISharedPreferences preferences () => context?.GetSharedPreferences (Global.SHARED_PREFERENCES, FileCreationMode.Private);

@@ -14,7 +14,7 @@ namespace com.prisatix.android.agent
 		public const int ERROR_ACTION_ENDED = -2;
 		public const int ERROR_INVALID_PARAMETER = -3;
 		/// <summary>The request header that carries an action's tag.</summary>
-		public const string REQUEST_TAG_HEADER = "x-prisatix";
+		public const string REQUEST_TAG_HEADER = "x-request-tag";
 
 		/// <summary>The bits of getPreconditions: what keeps the action from being captured.</summary>
 		public const int PRECONDITION_FINISHED = 1;

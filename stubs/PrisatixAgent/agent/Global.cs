@@ -11,7 +11,7 @@ namespace com.prisatix.android.agent
 
 		public static bool DEBUG;
 		/// <summary>The start of every log tag of the agent.</summary>
-		public static string LOG_PREFIX = "caa-";
+		public static string LOG_PREFIX = "agent-";
 		/// <summary>What the agent needs: sending its data, and reading the network state for the connection type.</summary>
 		public static string [] REQUIRED_PERMISSIONS = { "android.permission.INTERNET", "android.permission.ACCESS_NETWORK_STATE" };
 

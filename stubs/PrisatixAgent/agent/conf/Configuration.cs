@@ -36,8 +36,8 @@ namespace com.prisatix.android.agent.conf
 		/// <summary>The same, for the given server id (none when null).</summary>
 		public virtual string getServerUrl (string serverId)
 		{
-			var url = beaconUrl + (beaconUrl.Contains ('?') ? "&" : "?") + "app=" + appIdEncoded;
-			return serverId == null ? url : url + "&srvid=" + System.Uri.EscapeDataString (serverId);
+			var url = beaconUrl + (beaconUrl.Contains ('?') ? "&" : "?") + "applicationId=" + appIdEncoded;
+			return serverId == null ? url : url + "&serverId=" + System.Uri.EscapeDataString (serverId);
 		}
 	}
 

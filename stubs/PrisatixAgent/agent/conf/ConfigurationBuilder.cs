@@ -17,9 +17,9 @@ namespace com.prisatix.android.agent.conf
 		public const string PROP_LOG_LEVEL = "DTXLogLevel";
 		public const string PROP_USER_OPT_IN = "DTXUserOptIn";
 		/// <summary>The keys of the builder's own arguments, so that a properties file can start the agent alone.</summary>
-		public const string PROP_APPLICATION_ID = "DTXApplicationId";
-		public const string PROP_BEACON_URL = "DTXBeaconUrl";
-		public const string PROP_AUTO_START = "DTXAutoStart";
+		public const string PROP_APPLICATION_ID = "DTXApplicationIdentifier";
+		public const string PROP_BEACON_URL = "DTXBeaconAddress";
+		public const string PROP_AUTO_START = "DTXStartOnLaunch";
 		/// <summary>The asset that loadDefaultProperties reads.</summary>
 		public const string DEFAULT_PROPERTIES = "prisatix.properties";
 
