@@ -125,9 +125,7 @@ namespace Android.Util
 	public static class Log
 	{
 		public static int Info (string tag, string msg) => Write ("I", tag, msg);
-		public static int Debug (string tag, string msg) => Write ("D", tag, msg);
 		public static int Warn (string tag, string msg) => Write ("W", tag, msg);
-		public static int Error (string tag, string msg) => Write ("E", tag, msg);
 
 		static int Write (string level, string tag, string msg)
 		{
@@ -173,7 +171,7 @@ namespace Android.Locations
 
 namespace Android.Net
 {
-	public enum ConnectivityType { Mobile = 0, Wifi = 1, Wimax = 6, Ethernet = 9, Bluetooth = 7 }
+	public enum ConnectivityType { Mobile = 0, Wifi = 1, Ethernet = 9, Bluetooth = 7 }
 
 	[Register ("android/net/NetworkInfo", DoNotGenerateAcw = true)]
 	public class NetworkInfo : Java.Lang.Object

@@ -237,7 +237,6 @@ namespace Java.Lang
 			void UncaughtException (Thread t, Throwable e);
 		}
 
-		static readonly System.Threading.ThreadLocal<Thread> current = new System.Threading.ThreadLocal<Thread> ();
 		readonly Action run;
 		System.Threading.Thread thread;
 
@@ -253,12 +252,10 @@ namespace Java.Lang
 		public static IUncaughtExceptionHandler DefaultUncaughtExceptionHandler { get; set; }
 		public IUncaughtExceptionHandler UncaughtExceptionHandler { get; set; }
 
-		public static Thread CurrentThread () => current.Value ??= new Thread (null, System.Threading.Thread.CurrentThread.Name ?? "main");
 
 		public void Start ()
 		{
 			thread = new System.Threading.Thread (() => {
-				current.Value = this;
 				try {
 					run?.Invoke ();
 				} catch (System.Exception e) {

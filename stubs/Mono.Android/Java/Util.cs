@@ -11,7 +11,6 @@ namespace Java.Util
 	{
 		readonly System.Random random;
 		public Random () { random = new System.Random (); }
-		public Random (long seed) { random = new System.Random ((int) (seed ^ (seed >> 32))); }
 		public virtual int NextInt () => random.Next (int.MinValue, int.MaxValue);
 		public virtual long NextLong () => random.NextInt64 (long.MinValue, long.MaxValue);
 	}
@@ -85,9 +84,6 @@ namespace Java.Net
 		readonly Uri uri;
 		public URL (string spec) { uri = new Uri (spec); }
 		public string Host => uri.Host;
-		public string Path => uri.AbsolutePath;
-		public string Protocol => uri.Scheme;
-		public URLConnection OpenConnection () => new HttpURLConnection (this);
 		public override string ToString () => uri.OriginalString;
 	}
 

@@ -23,7 +23,6 @@ namespace Android.Runtime
 		public string Signature { get; set; }
 		public string Connector { get; set; }
 		public bool DoNotGenerateAcw { get; set; }
-		public int ApiSince { get; set; }
 	}
 
 	public enum JniHandleOwnership
@@ -51,10 +50,8 @@ namespace Android.Runtime
 	public struct JValue
 	{
 		internal JniArgumentValue value;
-		public JValue (bool value) { this.value = new JniArgumentValue (value); }
 		public JValue (int value) { this.value = new JniArgumentValue (value); }
 		public JValue (long value) { this.value = new JniArgumentValue (value); }
-		public JValue (double value) { this.value = new JniArgumentValue (value); }
 		public JValue (IntPtr value) { this.value = new JniArgumentValue (value); }
 	}
 

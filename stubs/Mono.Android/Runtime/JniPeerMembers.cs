@@ -16,7 +16,6 @@ namespace Java.Interop
 	{
 		public IntPtr Handle { get; }
 		public JniObjectReference (IntPtr handle) { Handle = handle; }
-		public bool IsValid => Handle != IntPtr.Zero;
 	}
 
 	/// <summary>One JNI argument: a primitive or an object handle.</summary>
@@ -106,9 +105,7 @@ namespace Java.Interop
 			public bool InvokeVirtualBooleanMethod (string m, IJavaPeerable self, JniArgumentValue* p) => (bool) Call (m, self, p, JavaVM.Dispatch.Virtual);
 			public int InvokeVirtualInt32Method (string m, IJavaPeerable self, JniArgumentValue* p) => (int) Call (m, self, p, JavaVM.Dispatch.Virtual);
 			public long InvokeVirtualInt64Method (string m, IJavaPeerable self, JniArgumentValue* p) => (long) Call (m, self, p, JavaVM.Dispatch.Virtual);
-			public double InvokeVirtualDoubleMethod (string m, IJavaPeerable self, JniArgumentValue* p) => (double) Call (m, self, p, JavaVM.Dispatch.Virtual);
 			public JniObjectReference InvokeVirtualObjectMethod (string m, IJavaPeerable self, JniArgumentValue* p) => Ref (Call (m, self, p, JavaVM.Dispatch.Virtual));
-			public void InvokeNonvirtualVoidMethod (string m, IJavaPeerable self, JniArgumentValue* p) => Call (m, self, p, JavaVM.Dispatch.Nonvirtual);
 			public int InvokeNonvirtualInt32Method (string m, IJavaPeerable self, JniArgumentValue* p) => (int) Call (m, self, p, JavaVM.Dispatch.Nonvirtual);
 			public JniObjectReference InvokeNonvirtualObjectMethod (string m, IJavaPeerable self, JniArgumentValue* p) => Ref (Call (m, self, p, JavaVM.Dispatch.Nonvirtual));
 			public void InvokeAbstractVoidMethod (string m, IJavaPeerable self, JniArgumentValue* p) => Call (m, self, p, JavaVM.Dispatch.Abstract);
@@ -126,7 +123,6 @@ namespace Java.Interop
 			public void InvokeVoidMethod (string m, JniArgumentValue* p) => Call (m, p);
 			public bool InvokeBooleanMethod (string m, JniArgumentValue* p) => (bool) Call (m, p);
 			public int InvokeInt32Method (string m, JniArgumentValue* p) => (int) Call (m, p);
-			public long InvokeInt64Method (string m, JniArgumentValue* p) => (long) Call (m, p);
 			public JniObjectReference InvokeObjectMethod (string m, JniArgumentValue* p) => new JniObjectReference (JavaVM.ToHandle (Call (m, p)));
 		}
 
@@ -143,7 +139,6 @@ namespace Java.Interop
 			public bool GetBooleanValue (string f, IJavaPeerable self) => (bool) Get (f, self);
 			public int GetInt32Value (string f, IJavaPeerable self) => (int) Get (f, self);
 			public long GetInt64Value (string f, IJavaPeerable self) => (long) Get (f, self);
-			public double GetDoubleValue (string f, IJavaPeerable self) => (double) Get (f, self);
 			public void SetValue (string f, IJavaPeerable self, JniObjectReference value) => Set (f, self, value.Handle);
 			public void SetValue (string f, IJavaPeerable self, bool value) => Set (f, self, value);
 			public void SetValue (string f, IJavaPeerable self, int value) => Set (f, self, value);
