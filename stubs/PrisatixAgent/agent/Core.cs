@@ -12,12 +12,13 @@ namespace com.prisatix.android.agent
 	{
 		public const int DEFAULT_PURGE_DATA_TIMEOUT_MS = 540000;
 
-		/// <summary>The stored monitoring data (set by whoever opens the database).</summary>
+		/// <summary>The stored monitoring data (opened when the agent starts).</summary>
 		public static db.DataAccessObject dao;
+		/// <summary>Sends the stored data to the configuration's server (made when the agent starts).</summary>
+		internal static CommunicationManager communicationManager;
 		internal static readonly CalloutTable calloutTable = new CalloutTable (new Configuration ().waitTime);
 		/// <summary>Tells the agent when the app goes to the background or the foreground (the activities' starts and stops).</summary>
 		internal static readonly AppFgBgStateListener appStateListener = new AppFgBgStateListener ();
-		static readonly List<CustomSegment> savedSegments = new List<CustomSegment> ();
 
 		public Core () { }
 
@@ -29,7 +30,8 @@ namespace com.prisatix.android.agent
 
 		/// <summary>
 		/// Starts the agent: the settings keep the configuration and context, the privacy choice is
-		/// the stored one (or the configuration's opt-in), a session starts.
+		/// the stored one (or the configuration's opt-in), a session starts, the stored data is
+		/// sent to the configuration's server on a timer.
 		/// </summary>
 		internal static void startup (Context context, Configuration configuration)
 		{
@@ -43,10 +45,14 @@ namespace com.prisatix.android.agent
 			DTXAutoAction.setAutoInstrProperties (configuration);
 			calloutTable.changeSendEventTimeout (configuration.waitTime);
 			data.Session.startNewSession ();
+			dao ??= new db.DataAccessObject (context);
+			communicationManager?.stopTimerLoop ();
+			communicationManager = new CommunicationManager (dao, new comm.RequestExecutor (new comm.CommHandler (), configuration), configuration.waitTime);
+			communicationManager.startTimerLoop ();
 			Android.Util.Log.Info (Global.LOG_PREFIX + "Prisatix", "agent started, application id " + Uri.UnescapeDataString (configuration.appIdEncoded));
 		}
 
-		/// <summary>Keeps a finished segment for sending, when the privacy choice collects it and its session is captured.</summary>
+		/// <summary>Stores a finished segment for sending, when the privacy choice collects it and its session is captured.</summary>
 		public static void saveSegment (CustomSegment segment)
 		{
 			var privacy = AdkSettings.getInstance ().getPrivacyConfiguration ();
@@ -54,19 +60,12 @@ namespace com.prisatix.android.agent
 				return;
 			if (segment.session != null && !segment.session.isSessionEnabled ())
 				return;
-			lock (savedSegments)
-				savedSegments.Add (segment);
-			calloutTable.addOtherEvent ();
-		}
-
-		/// <summary>The saved segments, oldest first; Core no longer keeps them (for whoever sends them).</summary>
-		public static List<CustomSegment> removeSavedSegments ()
-		{
-			lock (savedSegments) {
-				var all = new List<CustomSegment> (savedSegments);
-				savedSegments.Clear ();
-				return all;
+			if (dao != null) {
+				var batch = new Java.Util.LinkedList ();
+				batch.Add (peerOf (segment));
+				dao.insertBatchEvents (batch);
 			}
+			calloutTable.addOtherEvent ();
 		}
 
 		public static void removeFromCalloutTable (CustomSegment segment) => calloutTable.removeActionSendEvent (segment);
