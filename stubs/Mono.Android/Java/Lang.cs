@@ -252,7 +252,6 @@ namespace Java.Lang
 		public static IUncaughtExceptionHandler DefaultUncaughtExceptionHandler { get; set; }
 		public IUncaughtExceptionHandler UncaughtExceptionHandler { get; set; }
 
-
 		public void Start ()
 		{
 			thread = new System.Threading.Thread (() => {

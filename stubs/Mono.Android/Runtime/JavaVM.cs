@@ -70,7 +70,7 @@ namespace Java.Interop
 		{
 			var o = Resolve (handle);
 			if (o is PendingObject) {
-				o = NewAcwInstance (peer.GetType (), null, null, null);
+				o = NewAcwInstance (peer.GetType (), null);
 				lock (gate) {
 					objects [(long) handle] = o;
 					handles [o] = (long) handle;
@@ -99,7 +99,7 @@ namespace Java.Interop
 			var ifaces = JavaInterfacesOf (type);
 			if ((javaClass == null || javaClass == typeof (object)) && ifaces.Length == 0)
 				return ToHandle (self);
-			var o = NewAcwInstance (type, javaClass, null, null);
+			var o = NewAcwInstance (type, javaClass);
 			var h = ToHandle (o);
 			Bind (h, self);
 			return h;
@@ -413,11 +413,8 @@ namespace Java.Interop
 				.Where (t => t != null && t.IsInterface)
 				.Distinct ().ToArray ();
 
-		static object NewAcwInstance (Type managed, Type javaClass, ConstructorInfo ctor, object [] args)
-		{
-			var t = AcwType (managed, javaClass ?? typeof (object));
-			return Activator.CreateInstance (t, true);
-		}
+		static object NewAcwInstance (Type managed, Type javaClass) =>
+			Activator.CreateInstance (AcwType (managed, javaClass ?? typeof (object)), true);
 
 		/// <summary>
 		/// The Java class that Xamarin.Android generates for an app's subclass or interface
