@@ -201,7 +201,6 @@ namespace Android.Database.Sqlite
 		readonly List<(string key, object value)> values = new List<(string, object)> ();
 		public void Put (string key, string value) => values.Add ((key, value));
 		public void Put (string key, long value) => values.Add ((key, value));
-		public void Put (string key, int value) => values.Add ((key, value));
 		public void Put (string key, bool value) => values.Add ((key, value ? 1 : 0));
 		public void PutNull (string key) => values.Add ((key, null));
 		internal string [] Keys => values.ConvertAll (v => v.key).ToArray ();

@@ -117,8 +117,6 @@ namespace Java.Lang
 		public IntPtr Handle => handle;
 		public virtual JniPeerMembers JniPeerMembers => _members;
 		public JniObjectReference PeerReference => new JniObjectReference (handle);
-		public Throwable Cause => InnerException as Throwable;
-		public virtual string LocalizedMessage => Message;
 		public void Dispose () { }
 
 		/// <summary>A .NET exception as a Java throwable.</summary>

@@ -59,7 +59,6 @@ namespace Java.Interop
 		readonly string name;
 		Type type;
 		public JniType (string name) { this.name = name; }
-		public string Name => name;
 		/// <summary>The .NET class that plays this Java class, found on first use.</summary>
 		public Type Type => type ??= JavaVM.FindClass (name);
 		public JniObjectReference PeerReference => new JniObjectReference (JavaVM.ToHandle (Type));
@@ -69,7 +68,6 @@ namespace Java.Interop
 	{
 		public JniPeerMembers (string jniPeerTypeName, Type managedPeerType)
 		{
-			JniPeerTypeName = jniPeerTypeName;
 			ManagedPeerType = managedPeerType;
 			JniPeerType = new JniType (jniPeerTypeName);
 			InstanceMethods = new JniInstanceMethods (this);
@@ -79,7 +77,6 @@ namespace Java.Interop
 			JavaVM.AddBindingAssembly (managedPeerType.Assembly);
 		}
 
-		public string JniPeerTypeName { get; }
 		public Type ManagedPeerType { get; }
 		public JniType JniPeerType { get; }
 		public JniInstanceMethods InstanceMethods { get; }
@@ -155,12 +152,8 @@ namespace Java.Interop
 
 			public JniObjectReference GetObjectValue (string f) => new JniObjectReference (JavaVM.ToHandle (JavaVM.GetField (Class, null, f)));
 			public bool GetBooleanValue (string f) => (bool) JavaVM.GetField (Class, null, f);
-			public int GetInt32Value (string f) => (int) JavaVM.GetField (Class, null, f);
-			public long GetInt64Value (string f) => (long) JavaVM.GetField (Class, null, f);
 			public void SetValue (string f, JniObjectReference value) => JavaVM.SetField (Class, null, f, value.Handle);
 			public void SetValue (string f, bool value) => JavaVM.SetField (Class, null, f, value);
-			public void SetValue (string f, int value) => JavaVM.SetField (Class, null, f, value);
-			public void SetValue (string f, long value) => JavaVM.SetField (Class, null, f, value);
 		}
 	}
 
