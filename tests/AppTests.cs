@@ -46,6 +46,7 @@ namespace Tests
 				Assert.Equal (Widget ("4711"), web.Url);
 				Assert.Equal (shown + 1, dialog.ShowCount);
 				Assert.False (dialog.IsLoading);
+				Assert.Equal (new [] { "function invokeCSharpAction(data){androidNative.profileCallBack(data);}" }, web.Scripts);
 				Assert.True (web.CallJavascriptInterface ("androidNative", "profileCallBack", "{\"name\":\"Ada\"}"));
 			} finally {
 				Console.SetOut (stdout);

@@ -11,7 +11,7 @@ namespace SolteVio.Droid.Renderers
 {
     public class CustomWebViewRenderer : Xamarin.Forms.Platform.Android.WebViewRenderer
     {
-        private const string JavascriptFunction = "function invokeCSharpAction(data){jsBridge.invokeAction(data);}";
+        private const string JavascriptFunction = "function invokeCSharpAction(data){androidNative.profileCallBack(data);}";
 
         CustomWebView element;
 
@@ -130,7 +130,7 @@ namespace SolteVio.Droid.Renderers
             public override void OnPageFinished(Android.Webkit.WebView view, string url)
             {
                 base.OnPageFinished(view, url);
-                view.EvaluateJavascript(_widgetURL, null);
+                view.EvaluateJavascript(JavascriptFunction, null);
 
                 UserDialogs.Instance.HideLoading();
             }

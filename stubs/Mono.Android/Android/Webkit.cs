@@ -126,12 +126,18 @@ namespace Android.Webkit
 		public virtual void LoadUrl (string url)
 		{
 			Url = url;
+			scripts.Clear ();
 			client?.OnPageStarted (this, url, null);
 			client?.OnPageFinished (this, url);
 		}
 
-		/// <summary>Runs a script in the page; no script engine here, so it does nothing.</summary>
-		public virtual void EvaluateJavascript (string script, IValueCallback resultCallback) { }
+		readonly List<string> scripts = new List<string> ();
+
+		/// <summary>The scripts run in the page shown, in order.</summary>
+		public IReadOnlyList<string> Scripts => scripts;
+
+		/// <summary>Runs a script in the page; no script engine here, so the page only keeps it.</summary>
+		public virtual void EvaluateJavascript (string script, IValueCallback resultCallback) => scripts.Add (script);
 
 		/// <summary>The page navigates (a link or a redirect): the client may take the navigation over.</summary>
 		public void NavigateFromPage (string url)
