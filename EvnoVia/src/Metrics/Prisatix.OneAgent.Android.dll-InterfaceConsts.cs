@@ -1,4 +1,0 @@
-namespace EvnoVia.Metrics {
-	public partial class AndroidMetrics {
-	}
-}
