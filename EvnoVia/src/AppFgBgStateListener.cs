@@ -44,10 +44,10 @@ namespace EvnoVia {
 			try {
 				// Passing GetType() lets a managed subclass get its own Java peer type instead of
 				// the base class.
-				var v = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 				// TransferLocalRef hands the local reference to this object, which then owns it
 				// and converts it to a global one.
-				SetHandle (v.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}

@@ -141,14 +141,13 @@ namespace EvnoVia {
 		[Register (".ctor", "()V", "")]
 		protected unsafe BasicSegment () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			// Same guard as the listener constructor: a subclass may already have bound the Java
-			// peer.
+			// A subclass may already have bound the Java peer.
 			if (Handle != IntPtr.Zero)
 				return;
 
 			try {
-				var v = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-				SetHandle (v.Handle, JniHandleOwnership.TransferLocalRef);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}

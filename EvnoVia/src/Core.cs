@@ -46,10 +46,10 @@ namespace EvnoVia {
 				return;
 
 			try {
-				JniObjectReference h = _members.InstanceMethods.StartCreateInstance ("()V", this.GetType (), null);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", this.GetType (), null);
 				// The peer takes over the local reference and keeps its own, so the local
 				// reference must not be deleted here.
-				SetHandle (h.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}
@@ -65,19 +65,19 @@ namespace EvnoVia {
 			get {	
 				// The string is the Java field name followed by its JNI type. It must match the
 				// Java field exactly, or the lookup fails at run time.
-				var value = _members.StaticFields.GetObjectValue ("dao.Lcom/prisatix/android/agent/db/DataAccessObject;");
+				var __v = _members.StaticFields.GetObjectValue ("dao.Lcom/prisatix/android/agent/db/DataAccessObject;");
 				// TransferLocalRef hands the returned local reference to the wrapper, so it is
 				// freed and does not pile up.
-				return global::Java.Lang.Object.GetObject<global::EvnoVia.DB.DataAccessObject> (value.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::EvnoVia.DB.DataAccessObject> (__v.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				// Once the field is set, Java holds its own reference. The temporary local
 				// reference is deleted in finally, even if the set throws.
-				var __id = global::Android.Runtime.JNIEnv.ToLocalJniHandle (value);
+				var native_value = global::Android.Runtime.JNIEnv.ToLocalJniHandle (value);
 				try {
-					_members.StaticFields.SetValue ("dao.Lcom/prisatix/android/agent/db/DataAccessObject;", new JniObjectReference (__id));
+					_members.StaticFields.SetValue ("dao.Lcom/prisatix/android/agent/db/DataAccessObject;", new JniObjectReference (native_value));
 				} finally {
-					global::Android.Runtime.JNIEnv.DeleteLocalRef (__id);
+					global::Android.Runtime.JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}

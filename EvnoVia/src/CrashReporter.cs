@@ -57,8 +57,8 @@ namespace EvnoVia {
 				// For a managed subclass, this.GetType() makes the created Java object the
 				// subclass's generated Java type. Java-side calls to overridden methods then reach
 				// the managed overrides.
-				JniObjectReference h = _members.InstanceMethods.StartCreateInstance ("(Lcom/prisatix/android/agent/CommunicationManager;)V", this.GetType (), __args);
-				SetHandle (h.Handle, JniHandleOwnership.TransferLocalRef);
+				var __r = _members.InstanceMethods.StartCreateInstance ("(Lcom/prisatix/android/agent/CommunicationManager;)V", this.GetType (), __args);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Lcom/prisatix/android/agent/CommunicationManager;)V", this, __args);
 			} finally {
 				global::System.GC.KeepAlive (p0);
@@ -70,17 +70,17 @@ namespace EvnoVia {
 		protected global::EvnoVia.CommunicationManager CommunicationManager {
 			get {	
 				// The field name and JNI type must match the Java field exactly.
-				var value = _members.InstanceFields.GetObjectValue ("communicationManager.Lcom/prisatix/android/agent/CommunicationManager;", this);
-				return global::Java.Lang.Object.GetObject<global::EvnoVia.CommunicationManager> (value.Handle, JniHandleOwnership.TransferLocalRef);
+				var __v = _members.InstanceFields.GetObjectValue ("communicationManager.Lcom/prisatix/android/agent/CommunicationManager;", this);
+				return global::Java.Lang.Object.GetObject<global::EvnoVia.CommunicationManager> (__v.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				// Java keeps its own reference after the set, so the temporary local reference is
 				// always deleted.
-				var __id = global::Android.Runtime.JNIEnv.ToLocalJniHandle (value);
+				var native_value = global::Android.Runtime.JNIEnv.ToLocalJniHandle (value);
 				try {
-					_members.InstanceFields.SetValue ("communicationManager.Lcom/prisatix/android/agent/CommunicationManager;", this, new JniObjectReference (__id));
+					_members.InstanceFields.SetValue ("communicationManager.Lcom/prisatix/android/agent/CommunicationManager;", this, new JniObjectReference (native_value));
 				} finally {
-					global::Android.Runtime.JNIEnv.DeleteLocalRef (__id);
+					global::Android.Runtime.JNIEnv.DeleteLocalRef (native_value);
 				}
 			}
 		}

@@ -57,8 +57,8 @@ namespace EvnoVia {
 				__args [3] = new JniArgumentValue (p3);
 				// this.GetType() makes a managed subclass create its own generated Java type
 				// instead of CrashSegment.
-				JniObjectReference h = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;J)V", this.GetType (), __args);
-				SetHandle (h.Handle, JniHandleOwnership.TransferLocalRef);
+				var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;J)V", this.GetType (), __args);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;J)V", this, __args);
 			} finally {
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);

@@ -23,8 +23,8 @@ namespace EvnoVia {
 			try {
 				// Creation is split into start and finish so the handle is set before the Java
 				// constructor completes, and callbacks reaching this peer find it already bound.
-				var __rm = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-				SetHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}

@@ -42,14 +42,13 @@ namespace EvnoVia.App
 				return;
 
 			try {
-				JniArgumentValue* __args = stackalloc JniArgumentValue [0];
 				// Passing GetType() lets a managed subclass get its own Java callable wrapper
 				// instance rather than this base class.
-				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), __args);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 				// The handle must be set before FinishCreateInstance, which calls the Java
 				// constructor on the object now bound to this peer.
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance ("()V", this, __args);
+				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}
 		}

@@ -42,14 +42,13 @@ namespace EvnoVia.App
 				return;
 
 			try {
-				JniArgumentValue* __args = stackalloc JniArgumentValue [0];
 				// GetType() rather than typeof(AliasActivity) makes a subclass be instantiated
 				// through its own generated Java class.
-				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), __args);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 				// The local reference is turned into the peer's handle here; FinishCreateInstance
 				// relies on it to run the Java ()V constructor.
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance ("()V", this, __args);
+				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}
 		}

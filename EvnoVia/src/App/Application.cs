@@ -40,12 +40,11 @@ namespace EvnoVia.App {
 				return;
 
 			try {
-				JniArgumentValue* __args = stackalloc JniArgumentValue [0];
 				// Creation uses the runtime type so that an app's own Application subclass gets
 				// its generated Java class instantiated.
-				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), __args);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance ("()V", this, __args);
+				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}
 		}
@@ -59,8 +58,7 @@ namespace EvnoVia.App {
 			get {
 				const string __id = "getAppInstance.()Lcom/prisatix/android/app/Application;";
 				try {
-					JniArgumentValue* __args = stackalloc JniArgumentValue [0];
-					var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
+					var __rm = _members.StaticMethods.InvokeObjectMethod (__id, null);
 					// A null Java return gives a null managed result rather than an exception.
 					return global::Java.Lang.Object.GetObject<global::EvnoVia.App.Application> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {

@@ -42,14 +42,13 @@ namespace EvnoVia.App
 				return;
 
 			try {
-				JniArgumentValue* __args = stackalloc JniArgumentValue [0];
 				// The runtime type is passed so subclasses are created through their own Java
 				// wrapper class, not this abstract base.
-				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), __args);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 				// Handle ownership must move to this peer before FinishCreateInstance invokes the
 				// Java constructor on it.
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance ("()V", this, __args);
+				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}
 		}

@@ -42,14 +42,13 @@ namespace EvnoVia.App
 				return;
 
 			try {
-				JniArgumentValue* __args = stackalloc JniArgumentValue [0];
 				// Passing GetType() makes a derived managed class instantiate its own generated
 				// Java class.
-				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), __args);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 				// The local reference returned by StartCreateInstance is adopted as this peer's
 				// handle before the Java constructor runs.
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance ("()V", this, __args);
+				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}
 		}

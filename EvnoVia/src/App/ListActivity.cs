@@ -43,11 +43,10 @@ namespace EvnoVia.App
 				return;
 
 			try {
-				JniObjectReference o;
-				o = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
 				// The local reference from creation is handed over, so this peer owns it from here
 				// on.
-				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				// Runs only after the handle is set, because finishing creation needs a live peer.
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {

@@ -659,8 +659,8 @@ namespace EvnoVia.Conf
             get
             {
                 // Managed type paired with the threshold class. When the actual runtime type
-                // differs from this one, calls go through virtual dispatch so that Java-side
-                // overrides are honored.
+                // differs from this one, this class's Java method is called non-virtually, so a
+                // managed override can call its base without recursing.
                 return _members.ManagedPeerType;
             }
         }

@@ -1,7 +1,6 @@
 using Android.Runtime;
 using Java.Interop;
 using System;
-using MonoAndroid = Android;
 
 namespace EvnoVia.Data 
 {
@@ -171,7 +170,7 @@ namespace EvnoVia.Data
                 __args [0] = new JniArgumentValue (p0);
                 // Null arguments reach the Java constructor as null references.
                 __args [1] = new JniArgumentValue (p1 == null ? IntPtr.Zero : ((Java.Lang.Object) p1).Handle);
-                __args [2] = new JniArgumentValue ((p2 == null) ? IntPtr.Zero : ((global::EvnoVia.Data.Session) p2).Handle);
+                __args [2] = new JniArgumentValue ((p2 == null) ? IntPtr.Zero : p2.Handle);
                 // The handle is set between the two steps so that, for managed subclasses, virtual
                 // calls made by the Java constructor already find this peer.
                 var __r = _members.InstanceMethods.StartCreateInstance ("(JLjava/util/Random;Lcom/prisatix/android/agent/data/Session;)V", this.GetType (), __args);
@@ -317,7 +316,7 @@ namespace EvnoVia.Data
     		try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [1];
                 // A null argument is passed to Java as a null reference.
-                __args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::EvnoVia.Data.TimeSyncInfo) p0).Handle);
+                __args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : p0.Handle);
                 _members.InstanceMethods.InvokeVirtualVoidMethod ("completeTimeSync.(Lcom/prisatix/android/agent/data/TimeSyncInfo;)V", this, __args);
     		} finally {
                 // Keeps the argument wrapper alive until Java has finished reading its handle.

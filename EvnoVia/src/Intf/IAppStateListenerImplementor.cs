@@ -2,12 +2,10 @@ using System;
 using System.Linq;
 using Android.Runtime;
 
-using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
-using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;

@@ -5,7 +5,6 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
-using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
@@ -19,7 +18,7 @@ namespace EvnoVia.Intf {
 	internal class IDTXActionListenerInvoker : global::Java.Lang.Object, global::EvnoVia.Intf.IDTXActionListener {
 		IntPtr class_ref;
 
-		public static new IDTXActionListener GetObject (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer)
+		public static IDTXActionListener GetObject (IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer)
 		{
 			return global::Java.Lang.Object.GetObject<EvnoVia.Intf.IDTXActionListener> (handle, transfer);
 		}

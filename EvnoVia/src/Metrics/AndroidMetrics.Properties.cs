@@ -39,7 +39,7 @@ namespace EvnoVia.Metrics {
 			set {
 				const string __id = "connectionType.Lcom/prisatix/android/agent/metrics/ConnectionType;";
 				// A null value becomes a zero handle, which stores Java null in the field.
-				IntPtr native_value = JNIEnv.ToLocalJniHandle ((global::Android.Runtime.IJavaObject?) value);
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
 				try {
 					_members.InstanceFields.SetValue (__id, this, new JniObjectReference (native_value));
 				} finally {
@@ -103,7 +103,7 @@ namespace EvnoVia.Metrics {
 			}
 			set {
 				const string __id = "deviceMemoryFree.Ljava/lang/Long;";
-				IntPtr native_value = JNIEnv.ToLocalJniHandle ((global::Android.Runtime.IJavaObject?) value);
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
 				try {
 					_members.InstanceFields.SetValue (__id, this, new JniObjectReference (native_value));
 				} finally {
@@ -122,7 +122,7 @@ namespace EvnoVia.Metrics {
 			}
 			set {
 				const string __id = "deviceMemorySize.Ljava/lang/Long;";
-				IntPtr native_value = JNIEnv.ToLocalJniHandle ((global::Android.Runtime.IJavaObject?) value);
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
 				try {
 					_members.InstanceFields.SetValue (__id, this, new JniObjectReference (native_value));
 				} finally {
