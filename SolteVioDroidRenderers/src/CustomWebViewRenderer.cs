@@ -46,15 +46,14 @@ namespace SolteVio.Droid.Renderers
                 element = (CustomWebView)Element;
 
 
-                var urlLinkedin = string.Empty;
                 var dataMode = "BUTTON_DATA";
 
                 // An empty job ID falls back to "1".
                 var jobId = !string.IsNullOrEmpty(element.JobID) ? element.JobID : "1";
 
-                urlLinkedin = $"https://www.jobs-portal.example/wv6_ApplyWithLinkedIn?jobcode={jobId}&datamode={dataMode}";
+                var widgetUrl = $"https://www.jobs-portal.example/wv6_ApplyWithLinkedIn?jobcode={jobId}&datamode={dataMode}";
 
-                _widgetHost = Android.Net.Uri.Parse(urlLinkedin).Host;
+                _widgetHost = Android.Net.Uri.Parse(widgetUrl).Host;
 
                 // Lets the widget page use the LinkedIn sign-in cookies from its embedded content.
                 Android.Webkit.CookieManager.Instance.SetAcceptThirdPartyCookies(Control, true);
@@ -70,12 +69,11 @@ namespace SolteVio.Droid.Renderers
                 webSettings.JavaScriptEnabled = true;
                 webSettings.DomStorageEnabled = true;
 
-                Control.SetWebViewClient(new WebViewClient(this, urlLinkedin));
+                Control.SetWebViewClient(new WebViewClient(this, widgetUrl));
 
                 Control.AddJavascriptInterface(new JSInterface(this), "androidNative");
 
-                var webClient = new CustomLinkedinWebChromeClient();
-                Control.SetWebChromeClient(webClient);
+                Control.SetWebChromeClient(new CustomLinkedinWebChromeClient());
 
                 Control.LoadUrl("https://www.linkedin.com/uas/login");
             }
@@ -145,9 +143,9 @@ namespace SolteVio.Droid.Renderers
             /// </summary>
             private readonly WeakReference<CustomWebViewRenderer> customWebViewRenderer;
 
-            public JSInterface(CustomWebViewRenderer WebViewRenderer)
+            public JSInterface(CustomWebViewRenderer renderer)
             {
-                customWebViewRenderer = new WeakReference<CustomWebViewRenderer>(WebViewRenderer);
+                customWebViewRenderer = new WeakReference<CustomWebViewRenderer>(renderer);
             }
 
             [Android.Webkit.JavascriptInterface]
@@ -160,10 +158,10 @@ namespace SolteVio.Droid.Renderers
                 // the widget's host (compared case-insensitively); data sent from LinkedIn's own
                 // pages or any other site is dropped, as it is when the renderer has been
                 // collected.
-                if ((customWebViewRenderer != null) && customWebViewRenderer.TryGetTarget(out CustomWebViewRenderer hybridRenderer)
-                    && !string.IsNullOrEmpty(hybridRenderer._widgetHost)
-                    && string.Equals(hybridRenderer._pageHost, hybridRenderer._widgetHost, StringComparison.OrdinalIgnoreCase))
-                    ((CustomWebView)hybridRenderer.Element).InvokeAction(data);
+                if ((customWebViewRenderer != null) && customWebViewRenderer.TryGetTarget(out CustomWebViewRenderer renderer)
+                    && !string.IsNullOrEmpty(renderer._widgetHost)
+                    && string.Equals(renderer._pageHost, renderer._widgetHost, StringComparison.OrdinalIgnoreCase))
+                    ((CustomWebView)renderer.Element).InvokeAction(data);
 
             }
         }
